@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class TitleScreenObjectController : MonoBehaviour
+{
+    private void Start()
+    {
+        // A random start time of 0 to 19 keeps copies of this animation from playing in step.
+        GetComponent<Animator>().Update(WidgetSatchelUtilities.randomRumber.Next(0, 20));
+    }
+}
