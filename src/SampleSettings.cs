@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using TinyJSON;
 
 /// <summary>
 /// Static lookup of per-sample settings, keyed by sample name. Nothing here reads or writes the

@@ -18,14 +18,14 @@ public class TitleScreenController : MenuScreenController
     public static string labSceneName = "Localization Lab";
 
     [Header("Menus")]
-    public MenuController mainMenu;
-    public MenuController playMenu;
-    public MenuController gameAMenu;
-    public MenuController gameBMenu;
-    public MenuController gameCMenu;
-    public MenuController optionsMenu;
-    public MenuController steamWorkshopMenu;
-    public MenuController steamWorkshopPreviewMenu;
+    public TitleScreenMenuController mainMenu;
+    public TitleScreenMenuController playMenu;
+    public TitleScreenMenuController gameAMenu;
+    public TitleScreenMenuController gameBMenu;
+    public TitleScreenMenuController gameCMenu;
+    public TitleScreenMenuController optionsMenu;
+    public TitleScreenMenuController steamWorkshopMenu;
+    public TitleScreenMenuController steamWorkshopPreviewMenu;
     public GameObject youSureModalDeleteGame;
     public GameObject youSureModalUploadSocks;
 
@@ -34,7 +34,7 @@ public class TitleScreenController : MenuScreenController
     private TitleScreenSprocketRandomizer sprocketRandomizer;
     public static GameDataSlot currentlySelectedGameDataSlot;
     public static GameDataSnapshot currentlySelectedGameDataSnapshot;
-    public Dictionary<GameDataSlot, MenuController> gameMenus = new Dictionary<GameDataSlot, MenuController>();
+    public Dictionary<GameDataSlot, TitleScreenMenuController> gameMenus = new Dictionary<GameDataSlot, TitleScreenMenuController>();
     public GameObject debugMenu;
     private bool debugTimerEngaged;
     public bool useGameMenus;
@@ -454,6 +454,7 @@ public class TitleScreenController : MenuScreenController
         byte[] bytes = imageTexture.EncodeToPNG();
         // The files are named after the asset type, and createWorkshopItem relies on this when it
         // reads WORKSHOP_PREVIEW_IMAGE.png from this folder.
+        System.IO.Directory.CreateDirectory(Application.persistentDataPath + "/New Socks");
         System.IO.File.WriteAllBytes(Application.persistentDataPath + "/New Socks/" + workshopAssetType.ToString() + ".png", bytes);
     }
 
@@ -707,7 +708,7 @@ public class TitleScreenController : MenuScreenController
     /// Wraps the base change so the sprocket animation and sock randomizing always change together
     /// with the menu.
     /// </summary>
-    protected void changeMenu(MenuController _nextMenu, bool instantChange = false, string sprocketAnimationState = "Idle", bool randomizeSocks = true)
+    protected void changeMenu(TitleScreenMenuController _nextMenu, bool instantChange = false, string sprocketAnimationState = "Idle", bool randomizeSocks = true)
     {
         base.changeMenu(_nextMenu, instantChange);
         sprocketRandomizer.changeSprocketOut(sprocketAnimationState, randomizeSocks);

@@ -1,0 +1,5 @@
+public enum CONTROLS
+{
+    TAP,
+    RENAME
+}

@@ -1,0 +1,7 @@
+public enum GameDataSlot
+{
+    A,
+    B,
+    C,
+    NEW
+}

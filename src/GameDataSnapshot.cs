@@ -1,0 +1,6 @@
+public enum GameDataSnapshot
+{
+    _current,
+    _snapshot,
+    _complete
+}

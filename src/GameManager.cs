@@ -1,0 +1,5 @@
+public class GameManager
+{
+    public static float defaultTimeScale = 1;
+    public static GameData currentGameData;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SatchelController : MonoBehaviour
+{
+    public int currentRealWidgets;
+}

@@ -1,0 +1,12 @@
+public enum WidgetSatchelScene
+{
+    titleScreen,
+    level1,
+    level2,
+    level3,
+    level4,
+    level5,
+    LAB,
+    creditsScreen,
+    statsScreen
+}
