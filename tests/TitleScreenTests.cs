@@ -182,6 +182,7 @@ public class TitleScreenTests
                 Assert.Matches("^Sock ([1-9]|[12][0-9]) L$", hero.leftSock.sprite.name);
                 Assert.Equal(hero.leftSock.sprite.name.Replace(" L", " R"), hero.rightSock.sprite.name);
                 Assert.Equal(16, hero.leftSock.sprite.rect.width);
+                Assert.Equal(29 * 16, hero.leftSock.sprite.texture.width);
             }
         }
         Assert.True(socks > 0);
