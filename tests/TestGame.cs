@@ -24,6 +24,8 @@ public static class TestGame
         return "{\"slot\":" + (int)slot + ",\"snapshot\":" + (int)snapshot + ",\"newGame\":false,\"currentScene\":" + (int)scene + "}";
     }
 
+    public static readonly (string, string) slotBAtLevel3 = ("B_current.json", started(GameDataSlot.B, GameDataSnapshot._current, WidgetSatchelScene.level3));
+
     public static TitleScreenController title
     {
         get { return GameObject.Find("Title").GetComponent<TitleScreenController>(); }

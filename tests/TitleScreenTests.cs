@@ -10,7 +10,7 @@ public class TitleScreenTests
     [Fact]
     public void splashSetsUpSaveDataThenTheMainMenuAndHeroComeOnAfterASecond()
     {
-        Host host = TestGame.start(("B_current.json", TestGame.started(GameDataSlot.B, GameDataSnapshot._current, WidgetSatchelScene.level3)));
+        Host host = TestGame.start(TestGame.slotBAtLevel3);
         Assert.Equal("titleScreen", SceneManager.GetActiveScene().name);
         Assert.False(SaveOperations.saveDataIsNewGame(GameDataSlot.B, GameDataSnapshot._current));
         Assert.True(SaveOperations.saveDataIsNewGame(GameDataSlot.A, GameDataSnapshot._current));
@@ -59,7 +59,7 @@ public class TitleScreenTests
     [Fact]
     public void startedSlotContinuesAndCompletedSlotOffersItsSnapshot()
     {
-        Host host = TestGame.start(("B_current.json", TestGame.started(GameDataSlot.B, GameDataSnapshot._current, WidgetSatchelScene.level3)));
+        Host host = TestGame.start(TestGame.slotBAtLevel3);
         TestGame.toPlayMenu(host);
         host.run("click Slot B");
         Assert.Equal("level3", SceneManager.GetActiveScene().name);
@@ -79,7 +79,7 @@ public class TitleScreenTests
     [Fact]
     public void statsOpensOnlyForAStartedSlot()
     {
-        Host host = TestGame.start(("B_current.json", TestGame.started(GameDataSlot.B, GameDataSnapshot._current, WidgetSatchelScene.level3)));
+        Host host = TestGame.start(TestGame.slotBAtLevel3);
         TestGame.toPlayMenu(host);
         host.run("press menuWhich");
         Assert.Equal("titleScreen", SceneManager.GetActiveScene().name);
@@ -92,7 +92,7 @@ public class TitleScreenTests
     [Fact]
     public void deleteAsksFirstIgnoresEarlyAnswersAndRemovesTheSlotOnYes()
     {
-        Host host = TestGame.start(("B_current.json", TestGame.started(GameDataSlot.B, GameDataSnapshot._current, WidgetSatchelScene.level3)));
+        Host host = TestGame.start(TestGame.slotBAtLevel3);
         string saved = Path.Combine(Application.persistentDataPath, "B_current.json");
         TestGame.toPlayMenu(host);
         host.run("select Slot B");

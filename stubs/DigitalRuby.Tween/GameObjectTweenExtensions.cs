@@ -18,8 +18,7 @@ namespace DigitalRuby.Tween
                 duration = duration,
                 scaleFunc = scaleFunc,
                 progress = progress,
-                completion = completion,
-                CurrentValue = start
+                completion = completion
             };
             TweenRunner.add(tween);
             return tween;
