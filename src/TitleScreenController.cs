@@ -503,8 +503,8 @@ public class TitleScreenController : MenuScreenController
     }
 
     /// <summary>
-    /// async void: any exception from SubmitAsync cannot be caught by the caller, and the menu
-    /// still changes afterwards whether or not publishing succeeded.
+    /// async void: any exception from SubmitAsync cannot be caught by the caller. A failed upload
+    /// leaves the preview menu up so that it can be tried again.
     /// </summary>
     public async void createWorkshopItem()
     {
@@ -592,13 +592,25 @@ public class TitleScreenController : MenuScreenController
         newItem = newItem.WithPreviewFile(Application.persistentDataPath + "/New Socks/WORKSHOP_PREVIEW_IMAGE.png");
         newItem = newItem.WithPublicVisibility();
         PublishResult publishResult = await newItem.SubmitAsync();
-        Debug.Log("Success!: " + publishResult.NeedsWorkshopAgreement.ToString() + publishResult.Success.ToString());
+        Debug.Log((publishResult.Success ? "Success!: " : "Upload failed: ") + publishResult.NeedsWorkshopAgreement.ToString() + publishResult.Success.ToString());
+        if(publishResult.NeedsWorkshopAgreement)
+        {
+            Application.OpenURL("https://steamcommunity.com/sharedfiles/workshoplegalagreement");
+        }
         uploadIndicator.indicatorDown();
-        // The delay leaves the indicator time to animate down before the workshop menu returns.
+        // The delay leaves the indicator time to animate down before the menu returns.
         BrariZo.Timer timer = new BrariZo.Timer(1250f, () => {
             eventSystem.enabled = true;
             youSureModalUp = false;
-            changeMenu(steamWorkshopMenu);
+            if(publishResult.Success)
+            {
+                changeMenu(steamWorkshopMenu);
+            }
+            else
+            {
+                eventSystem.SetSelectedGameObject(currentlySelectedButton);
+                prompts.changePrompts(currentMenu.buttonPrompts);
+            }
         });
         timer.start(true);
     }

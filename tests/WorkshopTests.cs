@@ -140,4 +140,22 @@ public class WorkshopTests
         Assert.False(TestGame.title.youSureModalUp);
         Assert.Equal("Workshop Menu", TestGame.title.currentMenu.gameObject.name);
     }
+
+    [Fact]
+    public void failedUploadSaysSoAndLeavesThePreviewMenuUpToTryAgain()
+    {
+        Host host = toPreviewMenu();
+        File.Delete(Path.Combine(newSocks, "WORKSHOP_PREVIEW_IMAGE.png"));
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        host.run("click Upload");
+        host.run("wait 400");
+        host.run("press tap");
+        host.run("wait 1300");
+        Assert.Contains("Upload failed", output.ToString());
+        Assert.True(TestGame.title.eventSystem.enabled);
+        Assert.NotNull(GameObject.Find("Back Prompt"));
+        Assert.Equal("Preview Menu", TestGame.title.currentMenu.gameObject.name);
+        Assert.Equal("Upload", TestGame.selected);
+    }
 }
