@@ -60,7 +60,7 @@ public class TitleScreenSprocketRandomizer : MonoBehaviour
         // Socks
         if (randomizeSocks)
         {
-           randomSock = WidgetSatchelUtilities.randomRumber.Next(0, 30);
+           randomSock = WidgetSatchelUtilities.randomNumber.Next(0, 30);
            // Zero hides both socks; any other value selects the matching L and R sprites from the
            // same sheet.
            if (randomSock != 0)
@@ -87,7 +87,7 @@ public class TitleScreenSprocketRandomizer : MonoBehaviour
 
         // The widget count is rerolled on every loadout change, whether or not socks are
         // randomized.
-        satchel.currentRealWidgets = WidgetSatchelUtilities.randomRumber.Next(0, 25);
+        satchel.currentRealWidgets = WidgetSatchelUtilities.randomNumber.Next(0, 25);
     }
 
     public void changeSprocketOut(string animationState, bool randomizeSocks)

@@ -3,12 +3,12 @@ using UnityEngine;
 
 public static class WidgetSatchelUtilities
 {
-    public static System.Random randomRumber = new System.Random();
+    public static System.Random randomNumber = new System.Random();
     static Dictionary<string, AssetBundle> bundles = new Dictionary<string, AssetBundle>();
 
     public static bool randomBool()
     {
-        return randomRumber.Next(0, 2) == 1;
+        return randomNumber.Next(0, 2) == 1;
     }
 
     /// <summary>
