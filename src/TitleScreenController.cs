@@ -152,11 +152,11 @@ public class TitleScreenController : MenuScreenController
         // typing cannot trigger back or delete.
         if(!youSureModalUp && !textInputEnabled && currentMenu)
         {
-            if (ControllerManager.getButtonDown((int)RewiredConsts.Action.menuBack))
+            if (ControllerManager.getButtonDown(RewiredConsts.Action.menuBack))
             {
                 backHandler();
             }
-            else if(ControllerManager.getButtonDown((int)RewiredConsts.Action.menuWhich) && currentMenu == playMenu)
+            else if(ControllerManager.getButtonDown(RewiredConsts.Action.menuWhich) && currentMenu == playMenu)
             {    
                 // The selected object is assumed to carry a GameButtonController whenever the play
                 // menu is current.
@@ -167,7 +167,7 @@ public class TitleScreenController : MenuScreenController
                     statsButtonHandler();
                 }
             }
-            else if(ControllerManager.getButtonDown((int)RewiredConsts.Action.menuDelete) && currentMenu == playMenu)
+            else if(ControllerManager.getButtonDown(RewiredConsts.Action.menuDelete) && currentMenu == playMenu)
             {    
                 GameButtonController gbc = eventSystem.currentSelectedGameObject.GetComponent<GameButtonController>();
                 if(!SaveOperations.saveDataIsNewGame(gbc.gameDataSlot, gbc.gameDataSnapshot))
@@ -176,7 +176,7 @@ public class TitleScreenController : MenuScreenController
                     engageYouSureModal();
                 }
             }
-            else if(currentMenu == playMenu && !debugTimerEngaged && ControllerManager.getButton((int)RewiredConsts.Action.menuDebugLeft) && ControllerManager.getButton((int)RewiredConsts.Action.menuDebugRight))
+            else if(currentMenu == playMenu && !debugTimerEngaged && ControllerManager.getButton(RewiredConsts.Action.menuDebugLeft) && ControllerManager.getButton(RewiredConsts.Action.menuDebugRight))
             {
                 startDebugTimer();
                 debugTimerEngaged = true;
@@ -200,7 +200,7 @@ public class TitleScreenController : MenuScreenController
             eventSystem.SetSelectedGameObject(playMenu.firstSelectedObject);
             Debug.Log("complete!");
         }, 50, () => {
-            if (!debugTimerEngaged || !ControllerManager.getButton((int)RewiredConsts.Action.menuDebugLeft) || !ControllerManager.getButton((int)RewiredConsts.Action.menuDebugRight))
+            if (!debugTimerEngaged || !ControllerManager.getButton(RewiredConsts.Action.menuDebugLeft) || !ControllerManager.getButton(RewiredConsts.Action.menuDebugRight))
             {
                 timer.stop(true);
                 timer.destroy();
