@@ -191,9 +191,8 @@ public class TitleScreenController : MenuScreenController
     /// </summary>
     public void startDebugTimer()
     {
-        BrariZo.Timer timer = new BrariZo.Timer(1f);
-        // The timer is reassigned before the lambdas run, so the tick callback stops this timer
-        // and not the placeholder built above.
+        // Declared first so that the tick callback can stop the timer it belongs to.
+        BrariZo.Timer timer = null;
         timer = new BrariZo.Timer(100f, () => {
             debugTimerEngaged = false;
             debugMenu.SetActive(!debugMenu.activeSelf);
