@@ -37,9 +37,8 @@ namespace SuperFunctions
        /// </summary>
        public static float SoftClamp(float input, float min, float max, float decayRate, float time)
        {
-           var initialValue = input;
            float clampedValue = Mathf.Clamp(input, min, max);
-           float overError = initialValue - clampedValue;
+           float overError = input - clampedValue;
 
            //Apply the decay function to the overerror
            overError = DecayFloat(overError, decayRate, time);
